@@ -18,19 +18,19 @@ namespace Repro.Web
         {
             // A new collection is built on every call, so callers never share state and always
             // receive exactly these two entries.
-            ObservableCollection<Person> getPersons = new ObservableCollection<Person>();
-            getPersons.Add(new Person
+            ObservableCollection<Person> persons = new ObservableCollection<Person>();
+            persons.Add(new Person
                {
                    Age = 44,
                    Name = "Alex Sample"
                });
-            getPersons.Add(new Person
+            persons.Add(new Person
             {
                 Age = 33,
                 Name = "George McFly"
             });
 
-            return getPersons;
+            return persons;
 
         }
     }
